@@ -98,6 +98,7 @@ namespace SearchF
             //再帰検索してインデックスファイル作成
             var builder = new StringBuilder();
             CreateIndexFile(_searchFolder, ref builder, token);
+            token.ThrowIfCancellationRequested();
 
             //一時フォルダにインデックスファイルを生成する
             string tempPath = GetTempDirectory();

@@ -118,6 +118,7 @@ namespace SearchF
             initialTabPage.Controls.Add(searchView);
             initialTabPage.Tag = searchView;
             _customTabControl.TabPages.Add(initialTabPage);
+            _customTabControl.SelectedTab = initialTabPage;
         }
 
         public void CreateNewTab(SearchProperty searchProperty)

@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using System.Threading;
+using Xunit;
+
+namespace SearchF.Tests
+{
+    public class IndexFileTests
+    {
+        private static string ReadIndex(string indexFile)
+        {
+            string extracted = Path.GetTempFileName();
+            IndexFile.ExtractFile(indexFile, extracted, out bool success);
+            Assert.True(success);
+            return File.ReadAllText(extracted, Encoding.GetEncoding("Shift_JIS"));
+        }
+
+        [Fact]
+        public void CreateIndexFileForm_WritesIndexAndSkipsFolderWithNoIndexFile()
+        {
+            TestUtility.ResetSettings();
+            string folder = TestUtility.CreateTree("a.txt", "sub/b.txt", "skip/noindex.flag", "skip/c.txt", "skip/inner/d.txt");
+            string indexFile = Path.Combine(folder, "tree" + IndexFile.INDEX_FILE_EXTENSION_COMPRESSION);
+
+            var form = new CreateIndexFileForm(folder, indexFile, "noindex.flag");
+            form.Show();
+            TestUtility.PumpUntil(() => form.IsDisposed);
+
+            string index = ReadIndex(indexFile);
+            Assert.StartsWith(folder + Environment.NewLine, index);
+            Assert.Contains("a.txt", index);
+            Assert.Contains(Path.Combine(folder, "sub") + Environment.NewLine + "1" + Environment.NewLine + "b.txt", index);
+            Assert.DoesNotContain("c.txt", index);
+            Assert.DoesNotContain("inner", index);
+        }
+
+        [Fact]
+        public void Create_Cancelled_LeavesExistingIndexFileUnchanged()
+        {
+            string folder = TestUtility.CreateTree("a.txt");
+            string indexFile = Path.Combine(folder, "old" + IndexFile.INDEX_FILE_EXTENSION_COMPRESSION);
+            File.WriteAllText(indexFile, "old index");
+            var tokenSource = new CancellationTokenSource();
+            tokenSource.Cancel();
+
+            Assert.ThrowsAny<OperationCanceledException>(() => new IndexFile(folder, indexFile, "").Create(tokenSource.Token));
+            Assert.Equal("old index", File.ReadAllText(indexFile));
+        }
+
+        [Fact]
+        public void Synchronize_WritesTempIndexWithPartialAndNarrowFiles()
+        {
+            string folder = TestUtility.CreateTree("ａｂｃ.txt", "sub/b.txt");
+            string indexFile = Path.Combine(folder, "sync" + Guid.NewGuid().ToString("N") + IndexFile.INDEX_FILE_EXTENSION_COMPRESSION);
+            new IndexFile(folder, indexFile, "").Create(CancellationToken.None);
+
+            IndexFile.Synchronize(new List<string> { indexFile }, CancellationToken.None);
+
+            string tempIndexFile = IndexFile.GetTempIndexFile(indexFile);
+            Assert.Equal(ReadIndex(indexFile), File.ReadAllText(tempIndexFile, Encoding.GetEncoding("Shift_JIS")));
+            for (int i = 0; i < Properties.Settings.Default.NumSearchTask; i++)
+            {
+                Assert.True(File.Exists(IndexFile.GetPartialFileName(tempIndexFile, i)));
+                Assert.True(File.Exists(IndexFile.GetPartialFileName(IndexFile.GetTempIndexFileNarrow(indexFile), i)));
+            }
+            Assert.Contains("ａｂｃ.txt" + Environment.NewLine + "abc.txt", File.ReadAllText(IndexFile.GetPartialFileName(IndexFile.GetTempIndexFileNarrow(indexFile), 0), Encoding.GetEncoding("Shift_JIS")));
+        }
+    }
+}
