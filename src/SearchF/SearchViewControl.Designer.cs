@@ -317,6 +317,7 @@ namespace SearchF
             this.customListView1.ItemSelectionChanged += new System.EventHandler<SearchF.ItemSelectionChangedEventArgs>(this.customListView1_ItemSelectionChanged);
             this.customListView1.MiddleButtonClick += new System.EventHandler(this.customListView1_MiddleButtonClick);
             this.customListView1.DoubleClick += new System.EventHandler(this.customListView1_DoubleClick);
+            this.customListView1.MouseUp += new System.Windows.Forms.MouseEventHandler(this.customListView1_MouseUp);
             // 
             // labelStatus
             // 

@@ -121,6 +121,7 @@ namespace SearchF
 
         //*****************************************************************************
         //検索条件をフォームに設定
+        //(SortedColumnIndexは設定ダイアログのソート行の位置: 0と-1はソートしない、1以上は列+1)
         //*****************************************************************************
         public void SearchPropertyToForm(SearchProperty searchProperty, bool search)
         {
@@ -132,7 +133,7 @@ namespace SearchF
             checkBoxIgnoreCase.Checked = searchProperty.IgnoreCase;
             checkBoxIgnoreWidth.Checked = searchProperty.IgnoreWidth;
             checkBoxNoSearchSubFolder.Checked = searchProperty.NoSearchSubFolder;
-            _sortedColumnIndex = searchProperty.SortedColumnIndex;
+            _sortedColumnIndex = Math.Max(searchProperty.SortedColumnIndex, 0) - 1;
             _sortedDirection = searchProperty.SortedDirection;
             comboBoxView.SelectedIndex = (int)searchProperty.ViewType;
             UpdateTabText();
@@ -465,7 +466,7 @@ namespace SearchF
                 IgnoreCase = checkBoxIgnoreCase.Checked,
                 IgnoreWidth = checkBoxIgnoreWidth.Checked,
                 NoSearchSubFolder = checkBoxNoSearchSubFolder.Checked,
-                SortedColumnIndex = _sortedColumnIndex,
+                SortedColumnIndex = _sortedColumnIndex + 1,
                 SortedDirection = _sortedDirection,
                 ViewType = (ViewType)comboBoxView.SelectedIndex
             };
@@ -645,6 +646,12 @@ namespace SearchF
             return customListView1.Items[index];
         }
 
+        //マウスの下の項目 (なければnull)
+        private ListViewItem GetItemAtCursor()
+        {
+            return customListView1.HitTest(customListView1.PointToClient(Cursor.Position)).Item;
+        }
+
         private static bool IsFolderItem(ListViewItem item)
         {
             return item.SubItems[COLUMN_TYPE].Text == FOLDER_TYPE_NAME;
@@ -704,7 +711,7 @@ namespace SearchF
                 menuItems.RemoveAt(menuItems.IndexOf(toolStripSeparator1) + 1);
             }
 
-            var item = GetSelectedItem();
+            var item = GetItemAtCursor() ?? GetSelectedItem();
             openToolStripMenuItem.Enabled = item != null;
             openFolderToolStripMenuItem.Enabled = item != null;
             if (item == null)
@@ -725,7 +732,21 @@ namespace SearchF
         //*****************************************************************************
         private void customListView1_MiddleButtonClick(object sender, EventArgs e)
         {
-            var item = customListView1.HitTest(customListView1.PointToClient(Cursor.Position)).Item;
+            OpenFolderInNewTab();
+        }
+
+        //Monoでは中ボタンのメッセージがWndProcに来ないので、MouseUpで受ける
+        private void customListView1_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Middle)
+            {
+                OpenFolderInNewTab();
+            }
+        }
+
+        private void OpenFolderInNewTab()
+        {
+            var item = GetItemAtCursor();
             if (item == null)
             {
                 return;
@@ -823,7 +844,7 @@ namespace SearchF
                 SaveSortedColumn = settings.SaveSortedColumn,
                 OpeningPrograms = new List<ProgramProperty>(settings.OpeningPrograms),
                 FavoriteSearchProperties = new List<SearchProperty>(SearchSettings.Instance.SearchProperties),
-                ColumnNameList = customListView1.Columns.Cast<ColumnHeader>().Select(column => column.Text).ToList()
+                ColumnNameList = new[] { "なし" }.Concat(customListView1.Columns.Cast<ColumnHeader>().Select(column => column.Text)).ToList()
             })
             {
                 if (form.ShowDialog(this) != DialogResult.OK)

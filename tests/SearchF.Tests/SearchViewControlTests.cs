@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace SearchF.Tests
@@ -69,6 +70,25 @@ namespace SearchF.Tests
                 }
                 Assert.Equal(indexFile, Settings.Instance.RecentIndexFiles.Single());
             }
+        }
+
+        [Fact]
+        public void CreateListText_BuildsAllPathAndNameLists()
+        {
+            var items = new[]
+            {
+                new ListViewItem(new[] { "a.txt", "/d", "TXT ファイル", "1 KB", "2026/01/02 03:04" }) { Tag = "/d/a.txt" },
+                new ListViewItem(new[] { "sub.old", "/d", "ファイル フォルダー", "", "2026/01/02 03:05" }) { Tag = "/d/sub.old" }
+            };
+            var columns = new[] { "名前", "フォルダー", "種類", "サイズ", "更新日時" };
+
+            Assert.Equal("名前\tフォルダー\t種類\tサイズ\t更新日時\r\na.txt\t/d\tTXT ファイル\t1 KB\t2026/01/02 03:04\r\nsub.old\t/d\tファイル フォルダー\t\t2026/01/02 03:05",
+                SearchViewControl.CreateListText(items, columns, ListItemType.All, true, ",", false));
+            Assert.Equal("a.txt\t/d\tTXT ファイル\t1 KB\t2026/01/02 03:04\r\nsub.old\t/d\tファイル フォルダー\t\t2026/01/02 03:05",
+                SearchViewControl.CreateListText(items, columns, ListItemType.All, false, ",", false));
+            Assert.Equal("/d/a.txt\t/d/sub.old", SearchViewControl.CreateListText(items, columns, ListItemType.Path, true, @"\t", false));
+            Assert.Equal("a\r\nsub", SearchViewControl.CreateListText(items, columns, ListItemType.Name, true, @"\r\n", false));
+            Assert.Equal("a.txt,sub.old", SearchViewControl.CreateListText(items, columns, ListItemType.Name, true, ",", true));
         }
     }
 }
