@@ -652,6 +652,11 @@ namespace SearchF
             return customListView1.HitTest(customListView1.PointToClient(Cursor.Position)).Item;
         }
 
+        private IEnumerable<string> GetColumnNames()
+        {
+            return customListView1.Columns.Cast<ColumnHeader>().Select(column => column.Text);
+        }
+
         private static bool IsFolderItem(ListViewItem item)
         {
             return item.SubItems[COLUMN_TYPE].Text == FOLDER_TYPE_NAME;
@@ -785,7 +790,7 @@ namespace SearchF
             var items = customListView1.SelectedIndices.Count > 0
                 ? customListView1.SelectedIndices.OrderBy(i => i).Select(i => customListView1.Items[i])
                 : customListView1.Items;
-            string text = CreateListText(items, customListView1.Columns.Cast<ColumnHeader>().Select(column => column.Text),
+            string text = CreateListText(items, GetColumnNames(),
                 settings.ListItemType, settings.ListWithHeader, settings.ListSeparator, settings.ListWithExtension);
             if (text != "")
             {
@@ -844,7 +849,7 @@ namespace SearchF
                 SaveSortedColumn = settings.SaveSortedColumn,
                 OpeningPrograms = new List<ProgramProperty>(settings.OpeningPrograms),
                 FavoriteSearchProperties = new List<SearchProperty>(SearchSettings.Instance.SearchProperties),
-                ColumnNameList = new[] { "なし" }.Concat(customListView1.Columns.Cast<ColumnHeader>().Select(column => column.Text)).ToList()
+                ColumnNameList = new[] { "なし" }.Concat(GetColumnNames()).ToList()
             })
             {
                 if (form.ShowDialog(this) != DialogResult.OK)
