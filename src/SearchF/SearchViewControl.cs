@@ -737,7 +737,11 @@ namespace SearchF
         //*****************************************************************************
         private void customListView1_MiddleButtonClick(object sender, EventArgs e)
         {
-            OpenFolderInNewTab();
+            //WndProcはボタンを押したときと離したときの両方で呼ぶので、離したときだけ開く
+            if ((MouseButtons & MouseButtons.Middle) == 0)
+            {
+                OpenFolderInNewTab();
+            }
         }
 
         //Monoでは中ボタンのメッセージがWndProcに来ないので、MouseUpで受ける
