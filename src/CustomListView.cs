@@ -81,8 +81,9 @@ namespace SearchF
             switch (m.Msg)
             {
                 case WM_MBUTTONDOWN:
-                case WM_MBUTTONUP:
                 case WM_MBUTTONDBLCLK:
+                    break;
+                case WM_MBUTTONUP:
                     OnMiddleButtonClick(EventArgs.Empty);
                     break;
                 default:
@@ -609,6 +610,7 @@ namespace SearchF
         /// </summary>
         protected override void OnKeyDown(KeyEventArgs e)
         {
+            base.OnKeyDown(e);
             if (_items.Count == 0) return;
             if (e.Control && e.KeyCode == Keys.A)
             {

@@ -327,8 +327,8 @@ namespace SearchF
       }
       else if (tabIndex < SelectedIndex)
       {
-        // 削除する Tabが選択中Tabより左にある場合、選択Tabを左にずらす
-        newIndex = this.SelectedIndex - 1;
+        // 削除する Tabが選択中Tabより左にある場合、選択Tabは削除で左にずれるので選び直さない
+        newIndex = this.SelectedIndex;
       }
       // それ以外なら選択Tabは変わらない。
 

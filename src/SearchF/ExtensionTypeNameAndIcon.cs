@@ -157,7 +157,7 @@ namespace SearchF
       }
       else
       {
-        lock (new object())
+        lock (ExtensionTypeName)
         {
           if (ExtensionTypeName.ContainsKey(extension))
           {

@@ -223,7 +223,11 @@ namespace SearchF
                         File.GetLastWriteTime(recentIndexFile) > File.GetLastWriteTime(tempIndexFileCompression))
                     {
                         File.Copy(recentIndexFile, tempIndexFileCompression, true);
-                        ExtractFile(tempIndexFileCompression, tempIndexFile, out _);
+                        ExtractFile(tempIndexFileCompression, tempIndexFile, out bool success);
+                        if (!success)
+                        {
+                            continue;
+                        }
                         CreatePartialIndexFile(tempIndexFile, Properties.Settings.Default.NumSearchTask);
                         for (int i = 0; i < Properties.Settings.Default.NumSearchTask; ++i)
                         {
@@ -240,13 +244,13 @@ namespace SearchF
         {
             //一時フォルダにインデックスファイルを解凍
             string tempPath = GetTempDirectory();
-            ZipFile.ExtractToDirectory(sourceFile, tempPath);
             try
             {
+                ZipFile.ExtractToDirectory(sourceFile, tempPath);
                 File.Copy(Directory.GetFiles(tempPath)[0], destFile, true);
                 success = true;
             }
-            catch (IOException)
+            catch (Exception ex) when (ex is IOException || ex is InvalidDataException || ex is IndexOutOfRangeException)
             {
                 success = false;
             }

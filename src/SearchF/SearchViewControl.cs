@@ -174,7 +174,7 @@ namespace SearchF
             try
             {
                 isMatch = CreateMatcher(condition);
-                isTargetFolder = CreateFolderMatcher(condition);
+                isTargetFolder = condition.IndexFile != "" ? CreateFolderMatcher(condition) : null;
             }
             catch (ArgumentException ex)
             {
@@ -737,11 +737,7 @@ namespace SearchF
         //*****************************************************************************
         private void customListView1_MiddleButtonClick(object sender, EventArgs e)
         {
-            //WndProcはボタンを押したときと離したときの両方で呼ぶので、離したときだけ開く
-            if ((MouseButtons & MouseButtons.Middle) == 0)
-            {
-                OpenFolderInNewTab();
-            }
+            OpenFolderInNewTab();
         }
 
         //Monoでは中ボタンのメッセージがWndProcに来ないので、MouseUpで受ける
@@ -762,7 +758,7 @@ namespace SearchF
             }
             string folder = IsFolderItem(item) ? (string)item.Tag : item.SubItems[COLUMN_FOLDER].Text;
             var searchProperty = FormToSearchProperty();
-            searchProperty.Path = searchProperty.SearchType == SearchType.Regexp ? Regex.Escape(folder) : folder;
+            searchProperty.Path = searchProperty.SearchType == SearchType.Regexp && searchProperty.IndexFile != "" ? Regex.Escape(folder) : folder;
             _mainForm.CreateNewTab(searchProperty);
         }
 

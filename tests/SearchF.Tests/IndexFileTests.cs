@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Threading;
 using Xunit;
@@ -50,13 +51,31 @@ namespace SearchF.Tests
         }
 
         [Fact]
+        public void ExtractFile_BrokenOrEmptyArchive_FailsAndRemovesTempFolder()
+        {
+            string folder = TestUtility.CreateTree("broken.searchic");
+            string emptyArchive = Path.Combine(folder, "empty.searchic");
+            File.WriteAllBytes(emptyArchive, new byte[] { 0x50, 0x4B, 0x05, 0x06 }.Concat(new byte[18]).ToArray());
+            int tempFolders = Directory.GetDirectories(IndexFile.GetParentTempDirectory()).Length;
+
+            foreach (string indexFile in new[] { Path.Combine(folder, "broken.searchic"), emptyArchive })
+            {
+                IndexFile.ExtractFile(indexFile, Path.Combine(folder, "index.txt"), out bool success);
+                Assert.False(success);
+            }
+            Assert.Equal(tempFolders, Directory.GetDirectories(IndexFile.GetParentTempDirectory()).Length);
+        }
+
+        [Fact]
         public void Synchronize_WritesTempIndexWithPartialAndNarrowFiles()
         {
             string folder = TestUtility.CreateTree("ａｂｃ.txt", "sub/b.txt");
             string indexFile = Path.Combine(folder, "sync" + Guid.NewGuid().ToString("N") + IndexFile.INDEX_FILE_EXTENSION_COMPRESSION);
             new IndexFile(folder, indexFile, "").Create(CancellationToken.None);
+            string brokenIndexFile = Path.Combine(folder, "broken" + Guid.NewGuid().ToString("N") + IndexFile.INDEX_FILE_EXTENSION_COMPRESSION);
+            File.WriteAllText(brokenIndexFile, "broken");
 
-            IndexFile.Synchronize(new List<string> { indexFile }, CancellationToken.None);
+            IndexFile.Synchronize(new List<string> { brokenIndexFile, indexFile }, CancellationToken.None);
 
             string tempIndexFile = IndexFile.GetTempIndexFile(indexFile);
             Assert.Equal(ReadIndex(indexFile), File.ReadAllText(tempIndexFile, Encoding.GetEncoding("Shift_JIS")));

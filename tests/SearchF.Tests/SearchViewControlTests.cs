@@ -73,6 +73,23 @@ namespace SearchF.Tests
         }
 
         [Fact]
+        public void Search_RegexWithoutIndexFile_TakesFolderPathAsIs()
+        {
+            TestUtility.ResetSettings();
+            string folder = Path.Combine(TestUtility.CreateTree(@"a\qb/report.txt"), @"a\qb");
+            using (var mainForm = new MainForm(null, null, null))
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                var view = TestUtility.ShowMainForm(mainForm);
+                //メッセージボックスが出たら閉じる (検索は行われない)
+                timer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(form => form != mainForm).ToList().ForEach(form => form.Close());
+                timer.Start();
+
+                Assert.Equal(new[] { "report.txt" }, Search(view, folder, new SearchProperty { Path = folder, Name = "^rep", SearchType = SearchType.Regexp }));
+            }
+        }
+
+        [Fact]
         public void CreateListText_BuildsAllPathAndNameLists()
         {
             var items = new[]
