@@ -105,7 +105,7 @@ namespace SearchF
                 return;
             }
 
-            bool breakFlag = false;
+            bool inDifferentFolders = false;
             string folder = string.Empty;
             List<string> filesList = new List<string>();
 
@@ -120,7 +120,7 @@ namespace SearchF
                         {
                             string f = Path.GetDirectoryName(path);
                             if (!string.IsNullOrEmpty(folder) && folder != f)
-                                breakFlag = true;
+                                inDifferentFolders = true;
                             folder = f;
                             filesList.Add(path);
                         }
@@ -130,7 +130,7 @@ namespace SearchF
 
             if (filesList.Count > 0)
             {
-                if (breakFlag)
+                if (inDifferentFolders)
                 {
                     DataObject dataObject = new DataObject(DataFormats.FileDrop, filesList.ToArray());
                     DoDragDrop(dataObject, DragDropEffects.All);

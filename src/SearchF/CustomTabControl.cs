@@ -72,7 +72,7 @@ namespace SearchF
     private int _hoverTabIndex = -1;
     private int _hoverCloseIndex = -1;
 
-    private SearchViewControl _previousSsarchViewControl;
+    private SearchViewControl _previousSearchViewControl;
 
     private int _dragTabIndex = -1;
 
@@ -264,12 +264,12 @@ namespace SearchF
       base.OnSelectedIndexChanged(e);
 
       if (this.SelectedTab == null) return;
-      if (this._previousSsarchViewControl != null)
+      if (this._previousSearchViewControl != null)
       {
-        this._previousSsarchViewControl.DeActivate();
+        this._previousSearchViewControl.DeActivate();
       }
       var searchViewControl = this.SelectedTab.Tag as SearchViewControl;
-      this._previousSsarchViewControl = searchViewControl;
+      this._previousSearchViewControl = searchViewControl;
       searchViewControl?.Activate();
     }
 

@@ -515,7 +515,7 @@ namespace SearchF {
 			}
 			CancellationToken token = this.tokenSource.Token;
 			Task.Run(() => {
-				this.SynchronizeIndexFileAsync(token);
+				this.SynchronizeRecentIndexFiles(token);
 			}, token).ContinueWith(t => {
 				this.tokenSource.Dispose();
 				this.tokenSource = null;
@@ -541,7 +541,7 @@ namespace SearchF {
 			}
 			CancellationToken token = this.tokenSource.Token;
 			Task.Run(() => {
-				this.SynchronizeIndexFileAsync(token);
+				this.SynchronizeRecentIndexFiles(token);
 			}, token).ContinueWith(t => {
 				this.tokenSource.Dispose();
 				this.tokenSource = null;
@@ -554,7 +554,7 @@ namespace SearchF {
 				Application.Exit();
 			});
 		}
-		public void SynchronizeIndexFileAsync(CancellationToken token) {
+		public void SynchronizeRecentIndexFiles(CancellationToken token) {
 			SearchF.IndexFile.Synchronize(Settings.Instance.RecentIndexFiles, token);
 		}
 		private void cancelToolStripMenuItem_Click(object sender, EventArgs e) {
