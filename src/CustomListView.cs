@@ -451,7 +451,6 @@ namespace SearchF
                         }
                         finally
                         {
-                            bool _;
                             _thumbLoading.TryRemove(path, out _);
                         }
                     }, token);
@@ -539,7 +538,7 @@ namespace SearchF
         /// </summary>
         protected override void OnMouseUp(MouseEventArgs e)
         {
-            if (!((e.Button & (MouseButtons.Left | MouseButtons.Right)) != 0))
+            if ((e.Button & (MouseButtons.Left | MouseButtons.Right)) == 0)
             {
                 base.OnMouseUp(e);
                 return;

@@ -44,10 +44,9 @@ namespace SearchF
 					else
 					{
 						var path = args[0];
-						var path_ = ("\"" + "$");
 						var delim = System.IO.Path.DirectorySeparatorChar;
 
-						path = Regex.Replace(path, path_, "" + delim);
+						path = Regex.Replace(path, "\"$", "" + delim);
 
 						Application.Run(new MainForm(path, null, null));
 					}

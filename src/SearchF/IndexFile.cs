@@ -73,9 +73,9 @@ namespace SearchF
 
         public static string GetTempDirectory()
         {
-            var fileNameBuffer = new byte[TEMP_FILE_NAME_SIZE / 8];
-            new RNGCryptoServiceProvider().GetBytes(fileNameBuffer);
-            string path = Path.Combine(GetParentTempDirectory(), BitConverter.ToString(fileNameBuffer).Replace("-", ""));
+            var folderNameBuffer = new byte[TEMP_FOLDER_NAME_SIZE / 8];
+            new RNGCryptoServiceProvider().GetBytes(folderNameBuffer);
+            string path = Path.Combine(GetParentTempDirectory(), BitConverter.ToString(folderNameBuffer).Replace("-", ""));
             Directory.CreateDirectory(path);
             return path;
         }
@@ -434,7 +434,7 @@ namespace SearchF
             }
 
             //一時ファイルに最新化が必要なら解凍
-            if (!File.Exists(tempIndexFile) | synchronize)
+            if (!File.Exists(tempIndexFile) || synchronize)
             {
                 ExtractFile(tempIndexFileCompression, tempIndexFile, out bool success);
                 if (!success)
