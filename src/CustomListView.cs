@@ -619,6 +619,7 @@ namespace SearchF
             }
 
             if (_lastSelectedIndex < 0) _lastSelectedIndex = 0;
+            if (_anchorIndex < 0) _anchorIndex = _lastSelectedIndex;
             int newIndex = _lastSelectedIndex;
 
             switch (View)
@@ -731,6 +732,7 @@ namespace SearchF
             VirtualListSize = Items.Count;
             SelectedIndices.Clear();
             _lastSelectedIndex = -1;
+            _anchorIndex = -1;
             var e = new ItemSelectionChangedEventArgs(_lastSelectedIndex, true);
             OnItemSelectionChanged(e);
         }
@@ -894,6 +896,12 @@ namespace SearchF
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _toolTipDelayTimer.Dispose();
+                _thumbToolTip.Dispose();
+                _thumbCts.Dispose();
             }
             base.Dispose(disposing);
         }

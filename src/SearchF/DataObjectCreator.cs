@@ -59,6 +59,8 @@ namespace SearchF
         }
         else
         {
+          Marshal.FreeCoTaskMem(dir_part);
+          Marshal.FreeCoTaskMem(item_part);
           throw new IOException("親ディレクトリ不一致");
         }
 

@@ -80,7 +80,7 @@ namespace SearchF
     }
 
     protected string productVersion = "";
-    public string ProductVersion { get { return this.productVersion; } }
+    public string ProductVersion { get { return this.productVersion; } set { this.productVersion = value; } }
 
     private SerializableDictionary<string, string> _extensionTypeName
         = new SerializableDictionary<string, string>();

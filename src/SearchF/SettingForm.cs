@@ -517,7 +517,7 @@ namespace SearchF {
 			Task.Run(() => {
 				this.SynchronizeRecentIndexFiles(token);
 			}, token).ContinueWith(t => {
-				this.tokenSource.Dispose();
+				this.tokenSource?.Dispose();
 				this.tokenSource = null;
 				this.notifyIcon1.Visible = false;
 				this.Invoke((Action)(() => {
@@ -528,7 +528,7 @@ namespace SearchF {
 						this.ShowMessage("インデックスファイルの同期が完了しました。");
 					}
 				}));
-			});
+			}, TaskScheduler.FromCurrentSynchronizationContext());
 		}
 		public void SynchronizeIndexFileAndExit() {
 			Settings.Load();
@@ -547,12 +547,10 @@ namespace SearchF {
 				this.tokenSource = null;
 				this.notifyIcon1.Visible = false;
 				if (token.IsCancellationRequested) {
-					this.Invoke((Action)(() => {
-						this.ShowMessage("インデックスファイルの同期を中止しました。");
-					}));
+					this.ShowMessage("インデックスファイルの同期を中止しました。");
 				}
 				Application.Exit();
-			});
+			}, TaskScheduler.FromCurrentSynchronizationContext());
 		}
 		public void SynchronizeRecentIndexFiles(CancellationToken token) {
 			SearchF.IndexFile.Synchronize(Settings.Instance.RecentIndexFiles, token);
@@ -894,6 +892,9 @@ namespace SearchF {
 			this.FavoriteSearchPropertiesToForm(this.dataGridViewFavoriteSearchSettings.CurrentRow.Index);
 		}
 		private void buttonChange_Click(object sender, EventArgs e) {
+			if (this.dataGridViewFavoriteSearchSettings.CurrentRow == null) {
+				return;
+			}
 			int index = this.dataGridViewFavoriteSearchSettings.CurrentRow.Index;
 			this.FormToFavoriteSearchProperties(index);
 			this.SetFavoriteTitleTable();
@@ -901,6 +902,9 @@ namespace SearchF {
 			this.FavoriteSearchPropertiesToForm(index);
 		}
 		private void buttonDelete_Click(object sender, EventArgs e) {
+			if (this.dataGridViewFavoriteSearchSettings.CurrentRow == null) {
+				return;
+			}
 			this._favoriteSearchProperties.RemoveAt(this.dataGridViewFavoriteSearchSettings.CurrentRow.Index);
 			this.SetFavoriteTitleTable();
 			if (this.dataGridViewFavoriteSearchSettings.CurrentRow != null) {
@@ -971,6 +975,9 @@ namespace SearchF {
 		}
 
 		private void buttonUpFavoriteSearchSettings_Click(object sender, EventArgs e) {
+			if (this.dataGridViewFavoriteSearchSettings.CurrentRow == null) {
+				return;
+			}
 			int currentIndex = this.dataGridViewFavoriteSearchSettings.CurrentRow.Index;
 			if (currentIndex <= 0) {
 				return;
@@ -983,6 +990,9 @@ namespace SearchF {
 			this.FavoriteSearchPropertiesToForm(this.dataGridViewFavoriteSearchSettings.CurrentRow.Index);
 		}
 		private void buttonDownFavoriteSearchSettings_Click(object sender, EventArgs e) {
+			if (this.dataGridViewFavoriteSearchSettings.CurrentRow == null) {
+				return;
+			}
 			int currentIndex = this.dataGridViewFavoriteSearchSettings.CurrentRow.Index;
 			if (currentIndex >= this._favoriteSearchProperties.Count - 1) {
 				return;

@@ -1,5 +1,6 @@
 using System.Threading;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Xunit;
 
 namespace SearchF.Tests
@@ -23,6 +24,20 @@ namespace SearchF.Tests
                     Assert.Equal(tasks[0].Result, tasks[1].Result);
                 }
             }
+        }
+
+        [Fact]
+        public void SaveAndLoad_KeepsProductVersionAndTypeNames()
+        {
+            FileInfoUtility.Instance = new FileInfoUtility();
+            string typeName = FileInfoUtility.Instance.GetTypeName("/tmp/file.keep");
+            FileInfoUtility.Save();
+
+            FileInfoUtility.Instance = null;
+            FileInfoUtility.Load();
+
+            Assert.Equal(Application.ProductVersion, FileInfoUtility.Instance.ProductVersion);
+            Assert.Equal(typeName, FileInfoUtility.Instance.ExtensionTypeName[".keep"]);
         }
     }
 }

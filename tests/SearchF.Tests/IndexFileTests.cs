@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace SearchF.Tests
@@ -85,6 +86,40 @@ namespace SearchF.Tests
                 Assert.True(File.Exists(IndexFile.GetPartialFileName(IndexFile.GetTempIndexFileNarrow(indexFile), i)));
             }
             Assert.Contains("ａｂｃ.txt" + Environment.NewLine + "abc.txt", File.ReadAllText(IndexFile.GetPartialFileName(IndexFile.GetTempIndexFileNarrow(indexFile), 0), Encoding.GetEncoding("Shift_JIS")));
+        }
+
+        [Fact]
+        public void SettingDialog_SynchronizeClickedTwice_ReportsBothRuns()
+        {
+            TestUtility.ResetSettings();
+            string folder = TestUtility.CreateTree("a.txt");
+            string indexFile = Path.Combine(folder, "twice" + IndexFile.INDEX_FILE_EXTENSION_COMPRESSION);
+            new IndexFile(folder, indexFile, "").Create(CancellationToken.None);
+            Settings.Instance.RecentIndexFiles = new List<string> { indexFile };
+            int messages = 0;
+            using (var form = new SettingForm(new string[0]))
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                //同期の結果のメッセージを数えて閉じる
+                timer.Tick += (sender, e) =>
+                {
+                    var box = Application.OpenForms.OfType<Form>().LastOrDefault(f => f.GetType().DeclaringType == typeof(MessageBox));
+                    if (box != null)
+                    {
+                        messages++;
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                form.Show();
+                TestUtility.Find<TabControl>(form, "tabControlSettings").SelectedTab = TestUtility.Find<TabPage>(form, "tabPageIndexFile");
+                var button = TestUtility.Find<Button>(form, "buttonSynchronizeIndexFile");
+                button.PerformClick();
+                button.PerformClick();
+
+                TestUtility.PumpUntil(() => messages == 2);
+                form.Close();
+            }
         }
     }
 }

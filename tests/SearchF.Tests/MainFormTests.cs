@@ -64,5 +64,22 @@ namespace SearchF.Tests
             Assert.Equal(("/bin/echo", "-n", "エコー", true), (program.ProgramPath, program.Option, program.Title, program.ForFolder));
             Assert.Equal("レポート", SearchSettings.Instance.SearchProperties.Single().Title);
         }
+
+        [Fact]
+        public void SettingDialog_FavoriteButtonsOnEmptyList_DoNothing()
+        {
+            TestUtility.ResetSettings();
+            using (var form = new SettingForm(new string[0]))
+            {
+                form.Show();
+                TestUtility.Find<TabControl>(form, "tabControlSettings").SelectedTab = TestUtility.Find<TabPage>(form, "tabPageFavorite");
+                foreach (string name in new[] { "buttonChange", "buttonDelete", "buttonUpFavoriteSearchSettings", "buttonDownFavoriteSearchSettings" })
+                {
+                    TestUtility.Find<Button>(form, name).PerformClick();
+                }
+                Assert.Empty(form.FavoriteSearchProperties);
+                form.Close();
+            }
+        }
     }
 }
